@@ -25,5 +25,5 @@ for (int i = 0; i < 3; ++i)
     shift.offsetsCollider = new List<Vector2> { new Vector2(0f, 1f), new Vector2(0f, 2f) };
     shift.sizeCollider = new List<Vector2> { new Vector2(1f, 1f), new Vector2(2f, 2f) };
     obstacle.SendMessage("Start");
-    Console.WriteLine($"obstacle {i}: sprite {sprites.IndexOf(shift.GetComponent<SpriteRenderer>().sprite)}, size {collider.size.x}");
+    Console.WriteLine($"obstacle {i}: sprite {sprites.IndexOf(shift.GetComponent<SpriteRenderer>().sprite)}, collider size {collider.size.x} x {collider.size.y}");
 }
